@@ -39,7 +39,7 @@ public class cutsceneandstopingplayerscript : MonoBehaviour
             other.GetComponent<Rigidbody>().drag = 7;
             other.transform.parent = parenthelicopter.transform;
             // The animation starts at once; the coroutine switches cameras 1.5 seconds later.
-            StartCoroutine(waitssss());
+            StartCoroutine(waittoswitchcamera());
             anim.SetBool("anim2", true);
             Debug.Log("working");
         }
@@ -63,7 +63,7 @@ public class cutsceneandstopingplayerscript : MonoBehaviour
             }
         }
     }
-    IEnumerator waitssss()
+    IEnumerator waittoswitchcamera()
     {
         yield return new WaitForSeconds(1.5f);
         cutscenecamera.SetActive(true);
